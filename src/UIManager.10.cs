@@ -4,12 +4,10 @@ using UnityEngine.SceneManagement;
 using UnityEngine.EventSystems;
 
 
-public class UIManager : MonoBehaviour
+public partial class UIManager : MonoBehaviour
 {
     bool Guan = true;
     public bool OPEN = true;
-    public AudioSource AS2;
-    public bool DAOLU;
 
     public void SHEZHIJIEMIANKAIQI()
     {
