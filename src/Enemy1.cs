@@ -54,7 +54,7 @@ public class Enemy1 : MonoBehaviour
         {
             GetComponent<SpriteRenderer>().sprite = WAIGUAN9;
         }
-        HP = 300;
+        HP += 300;
         // Walk is overwritten straight away, so this enemy always moves down at 1 unit per second.
         Walk = Random.Range(-6f, 2f);
         Walk = -1f;

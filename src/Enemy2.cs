@@ -48,7 +48,7 @@ public class Enemy2 : MonoBehaviour
         {
             GetComponent<SpriteRenderer>().sprite = WAIGUAN9;
         }
-        HP = 101;
+        HP += 101;
         // The range is -6 to 2, so most enemies move down but some drift upward at up to 2 units
         // per second.
         Walk = Random.Range(-6f, 2f);

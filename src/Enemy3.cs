@@ -90,7 +90,7 @@ public class Enemy3 : MonoBehaviour
         }
 
         // A bomb or a shield hit takes 10000, so either one kills this enemy outright.
-        HP=501;
+        HP+=501;
 
         //确定移动值
         Walk=0;

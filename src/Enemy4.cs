@@ -75,7 +75,7 @@ public class Enemy4 : MonoBehaviour
 
         // 810 HP, so it takes more bullet hits than Enemy3 or Enemy5. A bomb or a shield hit still
         // kills it in one go.
-        HP=810;
+        HP+=810;
 
         //确定移动值
         Walk=3;

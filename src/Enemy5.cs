@@ -67,7 +67,7 @@ public class Enemy5 : MonoBehaviour
         }
 
         // 601 HP. A bomb or a shield hit still kills it in one go.
-        HP=601;
+        HP+=601;
 
         //确定移动值
         Walk=Random.Range(-3f,2f);

@@ -4,6 +4,7 @@ using UnityEngine.UI;
 public partial class UIManager : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
+        LIBAOTIME += Time.deltaTime;
         // While Guan is true, GUANGGAOPANDING runs every frame. StartGame sets Guan, and nothing
         // shown here clears it.
         if (Guan)
@@ -297,7 +298,11 @@ public partial class UIManager : MonoBehaviour {
     }
     public void CHONGZHI()
     {
-
+        SText += TIS1 + TIS2;
+        TIS1 = 0;
+        TIS2 = 0;
+        GameObject.Find("GONGJI").GetComponent<Text>().text = "攻击：50" + "+(" + TIS1 + "%提升)";
+        GameObject.Find("GONGSU").GetComponent<Text>().text = "攻速：3秒/次+(" + TIS2 + "%提升)";
     }
     public void TISHENG1()
     {

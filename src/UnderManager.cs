@@ -325,7 +325,7 @@ public class UnderManager : MonoBehaviour
                     }
                 }
                 //701-1000
-                if (StratSetEnemy > 700 && StratSetEnemy < 1000)
+                if (StratSetEnemy > 700 && StratSetEnemy <= 1000)
                 {
                     float RanEnemy = Random.Range(0, 100);
                     //敌人1
@@ -621,7 +621,7 @@ public class UnderManager : MonoBehaviour
                     }
                 }
                 //701-1000
-                if (StratSetEnemy > 700 && StratSetEnemy < 1000)
+                if (StratSetEnemy > 700 && StratSetEnemy <= 1000)
                 {
                     float RanEnemy = Random.Range(0, 100);
                     //敌人1

@@ -133,4 +133,68 @@ public class MenuTests
         Menu.JIEMIANYINXIAO();
         Assert.True(Menu.AS2.isPlaying);
     }
+
+    [Fact]
+    public void Upgrade_panel_levels_up_for_100_gold_spends_points_and_the_reset_gives_them_back()
+    {
+        Load(save: () => PlayerPrefs.SetFloat("gold", 250));
+        Menu.WUQION();
+        Host.Frame();
+        Assert.True(new[] { "DENGJI", "SHUXING", "GONGJI", "GONGSU", "JINBI", "Chongzhitishi" }.All(Shown));
+        Assert.Equal("当前金币：250", Text("JINBI"));
+        Menu.SHENGJI();
+        Menu.SHENGJI();
+        Menu.SHENGJI();
+        Menu.TISHENG1();
+        Menu.TISHENG2();
+        Host.Frame();
+        Assert.Equal("当前等级：LV.3", Text("DENGJI"));
+        Assert.Equal("当前金币：50", Text("JINBI"));
+        Assert.Equal("攻击：50+(1%提升)", Text("GONGJI"));
+        Assert.Equal("攻速：3秒/次+(1%提升)", Text("GONGSU"));
+        Assert.Equal("可配置属性：1", Text("SHUXING"));
+        Menu.CHONGZHI();
+        Host.Frame();
+        Assert.Equal("攻击：50+(0%提升)", Text("GONGJI"));
+        Assert.Equal("攻速：3秒/次+(0%提升)", Text("GONGSU"));
+        Assert.Equal("可配置属性：3", Text("SHUXING"));
+        Menu.WUQIOFF();
+        Host.Frame();
+        Assert.False(Shown("DENGJI") || Shown("JINBI"));
+    }
+
+    [Fact]
+    public void Upgrades_stop_at_LV_MAX_and_attack_stops_at_100_percent()
+    {
+        Load(save: () => PlayerPrefs.SetFloat("gold", 15000));
+        Menu.WUQION();
+        for (int i = 0; i < 150; i++) Menu.SHENGJI();
+        for (int i = 0; i < 101; i++) Menu.TISHENG1();
+        Host.Frame();
+        Assert.Equal("当前等级：LV.MAX", Text("DENGJI"));
+        Assert.Equal("当前金币：100", Text("JINBI"));
+        Assert.Equal("攻击：50+(100%提升)[满]", Text("GONGJI"));
+        Assert.Equal("可配置属性：50", Text("SHUXING"));
+    }
+
+    [Fact]
+    public void Gift_is_refused_before_600_seconds_and_given_after()
+    {
+        Load();
+        Menu.WUQION();
+        Menu.LIBAOON();
+        Host.Frame();
+        Assert.False(Shown("LIBAO2"));
+        Assert.Equal("当前金币：0", Text("JINBI"));
+        Host.Run(600f);
+        Menu.LIBAOON();
+        Host.Frame();
+        Assert.True(Shown("LIBAO2"));
+        Assert.Equal("当前金币：100", Text("JINBI"));
+        Menu.LIBAOOFF();
+        Menu.LIBAOON();
+        Host.Frame();
+        Assert.False(Shown("LIBAO2"));
+        Assert.Equal("当前金币：100", Text("JINBI"));
+    }
 }
