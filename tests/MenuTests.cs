@@ -197,4 +197,177 @@ public class MenuTests
         Assert.False(Shown("LIBAO2"));
         Assert.Equal("当前金币：100", Text("JINBI"));
     }
+
+    static readonly string[] items = new[] { "JUESE", "GUAIWU", "BEIJING", "BGM" }.SelectMany(kind => Enumerable.Range(1, 9).Select(i => kind + i)).ToArray();
+    static int[] Counts() => items.Select(PlayerPrefs.GetInt).ToArray();
+    static readonly string[] prizeNotice = { "HUODETISHI", "SHOUXIAANNIU", "ZHANSHI", "ZHANSHIT" };
+    static readonly string[] lowGoldPrompt = { "JINBIDANG", "JINBITISHI", "JINBIBUZU", "kanguanggao", "BUKAN" };
+    static readonly string[] adPrompt = { "KANGUANGGAO", "GUANGGAOWENBEN", "QUERENKAN" };
+    static readonly string[] adFailed = { "GUANGGAOSHIBAI", "GUANGUANGGAOTISHI" };
+
+    /// <summary>The item a draw added to, checked against the count its notice shows.</summary>
+    static void AssertPrizeGrew(int[] before)
+    {
+        Assert.True(prizeNotice.All(Shown));
+        var grown = items.Where((item, i) => PlayerPrefs.GetInt(item) != before[i]).ToList();
+        Assert.Single(grown);
+        var index = System.Array.IndexOf(items, grown[0]);
+        Assert.Equal("数量：" + (PlayerPrefs.GetInt(grown[0]) - before[index]), Text("ZHANSHIT"));
+    }
+
+    [Fact]
+    public void A_draw_takes_300_gold_and_adds_to_a_prize()
+    {
+        Load(save: () => PlayerPrefs.SetFloat("gold", 300));
+        var before = Counts();
+        Menu.CHOUJIANG();
+        Assert.Equal("金币:0", Text("GoldText"));
+        Reread();
+        Assert.Equal(0f, PlayerPrefs.GetFloat("gold"));
+        AssertPrizeGrew(before);
+        Menu.SHOUXIAANNIU();
+        Assert.DoesNotContain(prizeNotice, Shown);
+    }
+
+    [Fact]
+    public void A_draw_under_300_gold_prompts_and_a_permanent_prize_runs_away()
+    {
+        Load(save: () => PlayerPrefs.SetFloat("gold", 299));
+        Menu.CHOUJIANG();
+        Assert.True(lowGoldPrompt.All(Shown));
+        Assert.False(Shown("ZHANSHI"));
+        Reread();
+        Assert.Equal(299f, PlayerPrefs.GetFloat("gold"));
+        Menu.GUANBIGUANGGAOTISHI();
+        Assert.DoesNotContain(lowGoldPrompt, Shown);
+
+        Load(save: () =>
+        {
+            PlayerPrefs.SetFloat("gold", 300);
+            foreach (var item in items) PlayerPrefs.SetInt(item, -1);
+        });
+        Menu.CHOUJIANG();
+        Assert.Equal("奖励偷偷跑掉了！", Text("ZHANSHIT"));
+        Assert.Equal("TOUPAOLE", GameObject.Find("ZHANSHI").GetComponent<UnityEngine.UI.Image>().sprite.name);
+        Reread();
+        Assert.All(items, item => Assert.Equal(-1, PlayerPrefs.GetInt(item)));
+        Assert.Equal(0f, PlayerPrefs.GetFloat("gold"));
+    }
+
+    [Fact]
+    public void Cosmetics_are_listed_by_tab_worn_and_used_by_the_next_run()
+    {
+        Load(save: () =>
+        {
+            PlayerPrefs.SetInt("JUESE6", 1);
+            PlayerPrefs.SetInt("GUAIWU3", 2);
+            PlayerPrefs.SetInt("BEIJING4", 1);
+            PlayerPrefs.SetInt("BGM2", 5);
+        });
+        Menu.WAIGUANANNIU();
+        Assert.True(Shown("WAIGUANLIEBIAO") || Shown("WAIGUAN1"));
+        Assert.Equal(Color.green, Tint("JUESEWAIGUANANNIU"));
+        Assert.Equal("永久", Text("WAIGUAN1T"));
+        Assert.Equal("未获得", Text("WAIGUAN2T"));
+        Assert.Equal("剩余：1", Text("WAIGUAN6T"));
+        Menu.WAIGUAN6();
+        Menu.CHUANDAI();
+        Menu.GUAIWUWAIGUANANNIU();
+        Assert.Equal(Color.green, Tint("GUAIWUWAIGUAN"));
+        Assert.Equal(Color.white, Tint("JUESEWAIGUANANNIU"));
+        Assert.Equal("G1", GameObject.Find("WAIGUAN1").GetComponent<UnityEngine.UI.Image>().sprite.name);
+        Assert.Equal("剩余：2", Text("WAIGUAN3T"));
+        Menu.WAIGUAN3();
+        Assert.Equal(GameObject.Find("WAIGUAN3").transform.position, GameObject.Find("WAIGUANXUANZHONG").transform.position);
+        Menu.CHUANDAI();
+        Menu.BEIJINGWAIGUANANNIU();
+        Menu.WAIGUAN4();
+        Menu.CHUANDAI();
+        Menu.BGMWAIGUANANNIU();
+        Menu.WAIGUAN2();
+        Menu.CHUANDAI();
+        Reread();
+        Assert.Equal(new[] { 6, 3, 4, 2 }, new[] { "JUESEWAIGUAN", "GUAIWUWAIGUAN", "BEIJINGWAIGUAN", "BGMWAIGUAN" }.Select(PlayerPrefs.GetInt));
+        Menu.WAIGUANGUANBIANNIU();
+        Host.Run(0.1f);
+        Assert.False(Shown("WAIGUAN1"));
+        Assert.Equal("AB4", GameObject.Find("BEIJINGBU").GetComponent<SpriteRenderer>().sprite.name);
+
+        StartRun();
+        var enemy = Spawn(u => u.enemy2, -1.5f, 9f);
+        Host.Run(0.3f);
+        Assert.Equal("J6", GameObject.Find("player").GetComponent<SpriteRenderer>().sprite.name);
+        Assert.All(Host.Objects.Where(go => go.name == "bullet(Clone)"), b => Assert.Equal("J6", b.GetComponent<SpriteRenderer>().sprite.name));
+        Assert.Equal("WAIGUAN3", enemy.GetComponent<SpriteRenderer>().sprite.name);
+        Assert.Equal("B4", Host.Objects.First(go => go.name == "background(Clone)").GetComponent<SpriteRenderer>().sprite.name);
+        Assert.Equal("BGM2", Menu.GUANQIABGM.clip.name);
+        Assert.True(MusicPlays);
+        Assert.Equal(new[] { 0, 1, 0, 4 }, new[] { "JUESE6", "GUAIWU3", "BEIJING4", "BGM2" }.Select(PlayerPrefs.GetInt));
+    }
+
+    [Fact]
+    public void Wearing_a_slot_not_owned_shows_the_notice_and_saves_nothing()
+    {
+        Load();
+        Menu.WAIGUANANNIU();
+        Menu.WAIGUAN2();
+        Menu.CHUANDAI();
+        Host.Frame();
+        Assert.True(Shown("WEIYONGYOU"));
+        Host.Run(0.6f);
+        Assert.False(Shown("WEIYONGYOU"));
+        Reread();
+        Assert.Equal(1, PlayerPrefs.GetInt("JUESEWAIGUAN"));
+    }
+
+    [Fact]
+    public void A_worn_item_without_charges_prompts_for_an_ad_and_Space_hides_it()
+    {
+        Load(save: () => PlayerPrefs.SetInt("BGMWAIGUAN", 7));
+        Assert.True(adPrompt.All(Shown));
+        Host.Press(KeyCode.Space);
+        Host.Frame();
+        Assert.DoesNotContain(adPrompt, Shown);
+    }
+
+    [Fact]
+    public void A_rewarded_ad_plays_grants_a_prize_and_hides_the_prompts()
+    {
+        Load(save: () => PlayerPrefs.SetInt("GUAIWUWAIGUAN", 5));
+        var before = Counts();
+        Menu.KANGUANGGAO2();
+        Host.Frame();
+        Assert.DoesNotContain(adPrompt, Shown);
+        AssertPrizeGrew(before);
+
+        Menu.SHOUXIAANNIU();
+        Menu.GUANBIGUANGGAO();
+        Host.Frame();
+        Assert.True(adFailed.All(Shown));
+        GameObject.Find("Main Camera").GetComponent<ADManager>().GUANBIGUANGGAOSHIBAITISHI();
+        Assert.DoesNotContain(adFailed, Shown);
+        Host.Press(KeyCode.P);
+        Host.Frame();
+        Assert.True(adFailed.All(Shown));
+        Host.Press(KeyCode.Q);
+        Host.Frame();
+        Assert.DoesNotContain(adFailed, Shown);
+    }
+
+    [Fact]
+    public void With_no_ad_ready_the_failure_shows_and_the_next_try_plays()
+    {
+        Load();
+        Menu.GUANBIGUANGGAO();
+        Host.Frame();
+        Assert.DoesNotContain(adFailed, Shown);
+        var before = Counts();
+        Menu.KANGUANGGAO2();
+        Host.Frame();
+        Assert.True(adFailed.All(Shown));
+        Assert.False(Shown("ZHANSHI"));
+        Menu.KANGUANGGAO2();
+        Host.Frame();
+        AssertPrizeGrew(before);
+    }
 }

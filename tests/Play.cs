@@ -56,5 +56,14 @@ static class Play
     public static GameObject Spawn(Func<UnderManager, GameObject> prefab, float x, float above) =>
         UnityEngine.Object.Instantiate(prefab(Level), new Vector3(x, PlayerAt.y + above, 0), new Quaternion(0, 0, 0, 1));
 
+    /// <summary>Runs frames until done holds, for at most that many seconds; says whether it held.</summary>
+    public static bool Until(Func<bool> done, float seconds)
+    {
+        for (float t = 0; t < seconds && !done(); t += Host.FrameSeconds) Host.Frame();
+        return done();
+    }
+
+    public static bool Gone(GameObject go) => !Host.Objects.Contains(go);
+
     public static int Count(string name) => Host.Objects.Count(go => go.name == name);
 }

@@ -96,7 +96,7 @@ namespace UnityEngine
         public static void print(object message) => System.Console.WriteLine(message);
     }
 
-    public enum Space { World, Self }
+    public enum Space { World }
 
     public class Transform : Component
     {
@@ -115,7 +115,7 @@ namespace UnityEngine
         /// <summary>Moves along the object's own axes.</summary>
         public void Translate(Vector3 translation) => position += rotation.Rotate(translation);
 
-        public void Translate(Vector3 translation, Space relativeTo) =>
-            position += relativeTo == Space.World ? translation : rotation.Rotate(translation);
+        /// <summary>Moves along the world's axes.</summary>
+        public void Translate(Vector3 translation, Space relativeTo) => position += translation;
     }
 }
