@@ -24,7 +24,7 @@ namespace UnityEngine
         static readonly List<(MonoBehaviour target, string method, double due)> invokes = new List<(MonoBehaviour, string, double)>();
         static readonly Dictionary<GameObject, double> destroys = new Dictionary<GameObject, double>();
         static readonly List<Action> endOfFrame = new List<Action>();
-        static HashSet<(GameObject, GameObject)> touching = new HashSet<(GameObject, GameObject)>();
+        static HashSet<(BoxCollider2D, BoxCollider2D)> touching = new HashSet<(BoxCollider2D, BoxCollider2D)>();
         static HashSet<KeyCode> pressed = new HashSet<KeyCode>();
         internal static HashSet<KeyCode> down = new HashSet<KeyCode>();
         internal static string pendingScene;
@@ -129,9 +129,9 @@ namespace UnityEngine
 
         static void Triggers()
         {
-            var bodies = live.Where(go => go.GetComponent<BoxCollider2D>() is BoxCollider2D box && box.enabled).ToList();
-            var overlapping = new HashSet<(GameObject, GameObject)>();
-            var entering = new List<(GameObject, GameObject)>();
+            var bodies = live.Select(go => go.GetComponent<BoxCollider2D>()).Where(box => box != null && box.enabled).ToList();
+            var overlapping = new HashSet<(BoxCollider2D, BoxCollider2D)>();
+            var entering = new List<(BoxCollider2D, BoxCollider2D)>();
             for (int i = 0; i < bodies.Count; i++)
                 for (int j = i + 1; j < bodies.Count; j++)
                 {
@@ -143,18 +143,17 @@ namespace UnityEngine
             touching = overlapping;
             foreach (var (a, b) in entering)
             {
-                Enter(a, b.GetComponent<BoxCollider2D>());
-                Enter(b, a.GetComponent<BoxCollider2D>());
+                Enter(a.gameObject, b);
+                Enter(b.gameObject, a);
             }
         }
 
-        static bool Overlap(GameObject a, GameObject b)
+        static bool Overlap(BoxCollider2D a, BoxCollider2D b)
         {
             Vector3 pa = a.transform.position, pb = b.transform.position;
-            Vector3 sa = a.GetComponent<BoxCollider2D>().size, sb = b.GetComponent<BoxCollider2D>().size;
             Vector3 ka = a.transform.localScale, kb = b.transform.localScale;
-            return Math.Abs(pa.x - pb.x) * 2 < sa.x * Math.Abs(ka.x) + sb.x * Math.Abs(kb.x)
-                && Math.Abs(pa.y - pb.y) * 2 < sa.y * Math.Abs(ka.y) + sb.y * Math.Abs(kb.y);
+            return Math.Abs(pa.x - pb.x) * 2 < a.size.x * Math.Abs(ka.x) + b.size.x * Math.Abs(kb.x)
+                && Math.Abs(pa.y - pb.y) * 2 < a.size.y * Math.Abs(ka.y) + b.size.y * Math.Abs(kb.y);
         }
 
         static void Enter(GameObject go, Collider2D other)
