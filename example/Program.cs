@@ -56,22 +56,31 @@ namespace Example
             }
         }
 
-        /// <summary>What the player would see: shown images and texts (not under a CanvasGroup of alpha 0), the
-        /// player's position, the level music, and the objects the run made.</summary>
+        /// <summary>What the player would see: shown images, texts and sprites (not under a CanvasGroup of alpha 0),
+        /// the player's and the camera's positions, the level music and its clip, and the objects made, by sprite.</summary>
         static void Show()
         {
             foreach (var go in Host.Objects.Where(Visible))
             {
                 if (go.GetComponent<Image>() is Image image && image.enabled) Console.WriteLine($"image {go.name}");
                 if (go.GetComponent<Text>() is Text text && text.enabled) Console.WriteLine($"text {go.name}: {text.text.Replace("\r\n", " / ")}");
+                if (go.GetComponent<SpriteRenderer>() is SpriteRenderer renderer && renderer.enabled && !go.name.EndsWith("(Clone)"))
+                {
+                    var c = renderer.color;
+                    Console.WriteLine($"sprite {go.name}: {SpriteName(go)}{(c == Color.white ? "" : $" colour ({c.r:0.00}, {c.g:0.00}, {c.b:0.00}, {c.a:0.00})")}");
+                }
             }
             var player = GameObject.Find("player");
             if (player != null) Console.WriteLine($"player at {player.transform.position}");
+            var camera = GameObject.Find("Main Camera");
+            if (camera != null) Console.WriteLine($"camera at {camera.transform.position}");
             var music = GameObject.Find("Canvas")?.GetComponent<UIManager>().GUANQIABGM;
-            if (music != null) Console.WriteLine($"level music {(music.isPlaying ? "playing" : "off")}");
-            var made = Host.Objects.Where(go => go.name.EndsWith("(Clone)")).GroupBy(go => go.name).Select(g => $"{g.Key} x{g.Count()}");
+            if (music != null) Console.WriteLine($"level music {music.clip?.name ?? "none"} {(music.isPlaying ? "playing" : "off")}");
+            var made = Host.Objects.Where(go => go.name.EndsWith("(Clone)")).GroupBy(go => $"{go.name} [{SpriteName(go)}]").Select(g => $"{g.Key} x{g.Count()}");
             Console.WriteLine($"objects: {string.Join(", ", made)}");
         }
+
+        static string SpriteName(GameObject go) => go.GetComponent<SpriteRenderer>()?.sprite?.name ?? "none";
 
         public static bool Visible(GameObject go)
         {

@@ -35,6 +35,12 @@ namespace Example
             "kanguanggao", "BUKAN", "HUODETISHI", "SHOUXIAANNIU", "ZHANSHI", "ZHANSHIT", "GUANGGAOSHIBAI",
             "GUANGUANGGAOTISHI", "WEIYONGYOU", "Die", "FENSHU", "ZENGJIAJINBI", "FANHUI", "CHONGLAI",
         };
+        /// <summary>The words the code writes for these labels at the start of a save, or that their names say.</summary>
+        static readonly Dictionary<string, string> labelWords = new Dictionary<string, string>
+        {
+            ["DENGJI"] = "当前等级：LV.1", ["GONGJI"] = "攻击：50+(0%提升)", ["GONGSU"] = "攻速：3秒/次+(0%提升)",
+            ["WEIYONGYOU"] = "未拥有", ["JINBIBUZU"] = "金币不足",
+        };
 
         public static void Register()
         {
@@ -153,11 +159,13 @@ namespace Example
             return go;
         }
 
-        /// <summary>A UI element under parent, its component off when SCENE.md hides it at load.</summary>
+        /// <summary>A UI element under parent, its component off when SCENE.md hides it at load, a label with its words.</summary>
         static GameObject Ui<T>(string name, GameObject parent) where T : Behaviour, new()
         {
             var go = Ui(new GameObject(name), parent);
-            go.AddComponent<T>().enabled = !hiddenAtLoad.Contains(name);
+            var component = go.AddComponent<T>();
+            component.enabled = !hiddenAtLoad.Contains(name);
+            if (component is Text text) text.text = labelWords.GetValueOrDefault(name, "");
             return go;
         }
     }
