@@ -127,9 +127,8 @@ public class Player : MonoBehaviour
 			// screen.
 			if (IsDie)
 			{
-				// Gold is banked as the shown value cut to an int, so a count still easing toward
-				// _GoldNumber banks the lower figure.
-				GameObject.Find("Canvas").GetComponent<UIManager>().GoldT = GameObject.Find("Canvas").GetComponent<UIManager>().GoldT + (int)GoldNumber;
+				// Gold is banked from _GoldNumber, the real total, not the shown count still easing toward it.
+				GameObject.Find("Canvas").GetComponent<UIManager>().GoldT = GameObject.Find("Canvas").GetComponent<UIManager>().GoldT + (int)_GoldNumber;
 				PlayerPrefs.SetFloat("gold", GameObject.Find("Canvas").GetComponent<UIManager>().GoldT);
 				PlayerPrefs.Save();
 				GameObject.Find("Die").GetComponent<Image>().enabled = true;
@@ -158,7 +157,7 @@ public class Player : MonoBehaviour
 				print("a="+ score);
 				print("最高分=" + PlayerPrefs.GetInt("ZUIGAOFEN1"));
 				GameObject.Find("ZENGJIAJINBI").GetComponent<Text>().enabled = true;
-				GameObject.Find("ZENGJIAJINBI").GetComponent<Text>().text = "金币+" + GText;
+				GameObject.Find("ZENGJIAJINBI").GetComponent<Text>().text = "金币+" + _GoldNumber.ToString("f0");
 				GameObject.Find("FANHUI").GetComponent<Image>().enabled = true;
 				GameObject.Find("CHONGLAI").GetComponent<Image>().enabled = true;
 				BGM.Stop();
