@@ -96,13 +96,13 @@ public class Enemy3 : MonoBehaviour
         Walk=0;
 
         //射击
-        EB1 = Instantiate(Ebullet1, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation) as GameObject;
+        EB1 = Instantiate(Ebullet1, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
         // The bullet and coin copies made in Start are destroyed with zero delay, so none of them
         // stays in the scene.
         Destroy(EB1,0f);
 
         //掉落
-        GOLD = Instantiate(Gold, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation) as GameObject;
+        GOLD = Instantiate(Gold, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
         Destroy(GOLD, 0f); 
     }
 
@@ -140,9 +140,9 @@ public class Enemy3 : MonoBehaviour
             Destroy(gameObject);//删除自己
 
             //生成三个硬币
-            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation) as GameObject;
-            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation) as GameObject;
-            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation) as GameObject;
+            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation);
+            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation);
+            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation);
             GameObject.Find("player").GetComponent<Player>()._GoldNumber+=3;
         }
 
@@ -188,7 +188,7 @@ public class Enemy3 : MonoBehaviour
     /// </summary>
     void ATTACK()
     {
-        EB1 = Instantiate(Ebullet1, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation) as GameObject;
+        EB1 = Instantiate(Ebullet1, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
         Destroy(EB1,6f);
     }
 

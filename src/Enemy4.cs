@@ -80,7 +80,7 @@ public class Enemy4 : MonoBehaviour
         //确定移动值
         Walk=3;
 
-        GOLD = Instantiate(Gold, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation) as GameObject;
+        GOLD = Instantiate(Gold, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
         Destroy(GOLD, 0f);
 
         // The integer overload gives 0 to 99. Values 51 to 99 slide right and 0 to 50 slide left,
@@ -147,16 +147,16 @@ public class Enemy4 : MonoBehaviour
         {
             
             //生成十个硬币
-            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation) as GameObject;
-            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation) as GameObject;
-            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation) as GameObject;
-            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation) as GameObject;
-            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation) as GameObject;
-            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation) as GameObject;
-            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation) as GameObject;
-            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation) as GameObject;
-            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation) as GameObject;
-            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation) as GameObject;
+            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation);
+            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation);
+            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation);
+            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation);
+            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation);
+            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation);
+            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation);
+            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation);
+            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation);
+            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation);
 
             GameObject.Find("player").GetComponent<Player>()._GoldNumber+=10;//加硬币
             GameObject.Find("DUN").GetComponent<DUN>().DUNon();//开盾

@@ -74,11 +74,11 @@ public class Enemy5 : MonoBehaviour
         // Final speed is 1 unit per second along its local up axis.
         Walk=1;
 
-        EB2 = Instantiate(Ebullet2, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation) as GameObject;
+        EB2 = Instantiate(Ebullet2, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
         // Bullet and coin copies made here are destroyed with zero delay.
         Destroy(EB2,0f);
 
-        GOLD = Instantiate(Gold, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation) as GameObject;
+        GOLD = Instantiate(Gold, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
         Destroy(GOLD, 0f);
     }
 
@@ -91,15 +91,15 @@ public class Enemy5 : MonoBehaviour
         if(HP<=0)
         {
             //生成两个硬币
-            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation) as GameObject;
-            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation) as GameObject;
+            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation);
+            GOLD = Instantiate(Gold, new Vector3(transform.position.x+Random.Range(-0.5f,0.5f), transform.position.y+Random.Range(-0.5f,0.5f), transform.position.z), transform.rotation);
             GameObject.Find("player").GetComponent<Player>()._GoldNumber+=2;
 
             // The parting bullet only appears if the enemy dies more than 1 unit above the player.
             // This bullet gets no timed Destroy here.
             if(transform.position.y-GameObject.Find("player").transform.position.y>1)
             {
-                EB2 = Instantiate(Ebullet2, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation) as GameObject;
+                EB2 = Instantiate(Ebullet2, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
             }
 
             print(HP);
