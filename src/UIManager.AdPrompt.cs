@@ -292,16 +292,16 @@ public partial class UIManager : MonoBehaviour
         // equal odds; each value maps to exactly one of the three reward calls below. The int
         // result is stored as a float, which holds these small whole numbers exactly, so the ==
         // comparisons are reliable.
-        float a = UnityEngine.Random.Range(1, 4);
+        float placement = UnityEngine.Random.Range(1, 4);
 
-        if (a == 1)
+        if (placement == 1)
         {
 
 
             GameObject.Find("Main Camera").GetComponent<ADManager>().CHONGZHISHUXING();
 
         }
-        if (a == 2)
+        if (placement == 2)
         {
 
 
@@ -309,7 +309,7 @@ public partial class UIManager : MonoBehaviour
 
         }
 
-        if (a == 3)
+        if (placement == 3)
         {
 
 
@@ -364,16 +364,16 @@ public partial class UIManager : MonoBehaviour
         GameObject.Find("Main Camera").GetComponent<ADManager>().GUANGGAO2 = true;
         // Integer overload of Random.Range: the result is 1, 2 or 3, never 4, so exactly one of
         // the three branches below runs on each call.
-        float a = UnityEngine.Random.Range(1, 4);
+        float placement = UnityEngine.Random.Range(1, 4);
 
-        if (a==1)
+        if (placement==1)
         {
 
 
             GameObject.Find("Main Camera").GetComponent<ADManager>().CHONGZHISHUXING();
 
         }
-        if (a==2)
+        if (placement==2)
         {
 
 
@@ -381,7 +381,7 @@ public partial class UIManager : MonoBehaviour
 
         }
 
-        if (a == 3)
+        if (placement == 3)
         {
 
 

@@ -24,27 +24,27 @@ public partial class UIManager : MonoBehaviour
             // The int overload of Random.Range excludes its maximum, so this yields 1 to 9, one
             // per item slot. The float holds only whole numbers, so the "== 1" to "== 9" tests
             // below compare exactly.
-            float SUIJI = UnityEngine.Random.Range(1, 10);
+            float itemIndex = UnityEngine.Random.Range(1, 10);
             // This gives 1 to 4 because the maximum is excluded. It picks one of the four key
             // families, each with a 1 in 4 chance. Combined with the item slot, each of the 36
             // keys has a 1 in 36 chance per draw.
-            float SUIJI2 = UnityEngine.Random.Range(1, 5);
+            float category = UnityEngine.Random.Range(1, 5);
             // This is the quantity to add, 1 to 3 with equal odds, since the maximum of 4 is
             // excluded.
-            int SUIJI3 = UnityEngine.Random.Range(1, 4);
+            int count = UnityEngine.Random.Range(1, 4);
             // The quantity text is written before any branch so the success path can leave it as
             // is. The runaway path overwrites it. If this line moved after the branches, the
             // runaway notice would be replaced by a quantity that was never granted.
             // GameObject.Find only returns active objects, so "ZHANSHIT" must be active in the
             // scene at this point, or GetComponent is called on null and the method throws before
             // anything is saved.
-            GameObject.Find("ZHANSHIT").GetComponent<Text>().text = "数量：" + SUIJI3;
+            GameObject.Find("ZHANSHIT").GetComponent<Text>().text = "数量：" + count;
             // This first family uses the JUESE1 to JUESE9 keys. The blocks are separate ifs, not
-            // else-ifs. SUIJI and SUIJI2 are never reassigned, so exactly one item block across
-            // all four families runs per call.
-            if (SUIJI2 == 1)
+            // else-ifs. itemIndex and category are never reassigned, so exactly one item block
+            // across all four families runs per call.
+            if (category == 1)
             {
-                if (SUIJI == 1)
+                if (itemIndex == 1)
                 {
                     // A stored value of -1 marks an item as given up, and that item receives
                     // nothing. Any other value, including the 0 that PlayerPrefs.GetInt returns
@@ -67,7 +67,7 @@ public partial class UIManager : MonoBehaviour
                         // The new count is read and written back in one expression. For example, a
                         // stored 4 with a quantity of 2 saves 6. A key never saved reads as 0, so
                         // its first reward stores the quantity itself, 1 to 3.
-                        PlayerPrefs.SetInt("JUESE1", (PlayerPrefs.GetInt("JUESE1") + SUIJI3));
+                        PlayerPrefs.SetInt("JUESE1", PlayerPrefs.GetInt("JUESE1") + count);
                         // The save comes immediately after the write so the new count persists
                         // even if the app is closed while the reward is on screen. Without it,
                         // PlayerPrefs only writes to disk at its own later points.
@@ -81,7 +81,7 @@ public partial class UIManager : MonoBehaviour
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 2)
+                if (itemIndex == 2)
                 {
                     if (PlayerPrefs.GetInt("JUESE2") == -1)
                     {
@@ -93,13 +93,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("JUESE2", (PlayerPrefs.GetInt("JUESE2") + SUIJI3));
+                        PlayerPrefs.SetInt("JUESE2", PlayerPrefs.GetInt("JUESE2") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = J2;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 3)
+                if (itemIndex == 3)
                 {
                     if (PlayerPrefs.GetInt("JUESE3") == -1)
                     {
@@ -111,13 +111,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("JUESE3", (PlayerPrefs.GetInt("JUESE3") + SUIJI3));
+                        PlayerPrefs.SetInt("JUESE3", PlayerPrefs.GetInt("JUESE3") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = J3;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 4)
+                if (itemIndex == 4)
                 {
                     if (PlayerPrefs.GetInt("JUESE4") == -1)
                     {
@@ -129,13 +129,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("JUESE4", (PlayerPrefs.GetInt("JUESE4") + SUIJI3));
+                        PlayerPrefs.SetInt("JUESE4", PlayerPrefs.GetInt("JUESE4") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = J4;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 5)
+                if (itemIndex == 5)
                 {
                     if (PlayerPrefs.GetInt("JUESE5") == -1)
                     {
@@ -147,13 +147,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("JUESE5", (PlayerPrefs.GetInt("JUESE5") + SUIJI3));
+                        PlayerPrefs.SetInt("JUESE5", PlayerPrefs.GetInt("JUESE5") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = J5;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 6)
+                if (itemIndex == 6)
                 {
                     if (PlayerPrefs.GetInt("JUESE6") == -1)
                     {
@@ -165,13 +165,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("JUESE6", (PlayerPrefs.GetInt("JUESE6") + SUIJI3));
+                        PlayerPrefs.SetInt("JUESE6", PlayerPrefs.GetInt("JUESE6") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = J6;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 7)
+                if (itemIndex == 7)
                 {
                     if (PlayerPrefs.GetInt("JUESE7") == -1)
                     {
@@ -183,13 +183,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("JUESE7", (PlayerPrefs.GetInt("JUESE7") + SUIJI3));
+                        PlayerPrefs.SetInt("JUESE7", PlayerPrefs.GetInt("JUESE7") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = J7;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 8)
+                if (itemIndex == 8)
                 {
                     if (PlayerPrefs.GetInt("JUESE8") == -1)
                     {
@@ -201,13 +201,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("JUESE8", (PlayerPrefs.GetInt("JUESE8") + SUIJI3));
+                        PlayerPrefs.SetInt("JUESE8", PlayerPrefs.GetInt("JUESE8") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = J8;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 9)
+                if (itemIndex == 9)
                 {
                     if (PlayerPrefs.GetInt("JUESE9") == -1)
                     {
@@ -219,7 +219,7 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("JUESE9", (PlayerPrefs.GetInt("JUESE9") + SUIJI3));
+                        PlayerPrefs.SetInt("JUESE9", PlayerPrefs.GetInt("JUESE9") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = J9;
                         HUODETISHI();
@@ -227,10 +227,10 @@ public partial class UIManager : MonoBehaviour
                 }
             }
             // This second family uses the GUAIWU1 to GUAIWU9 keys and follows the same rule. A
-            // stored -1 shows the runaway notice, and any other value gains SUIJI3.
-            if (SUIJI2 == 2)
+            // stored -1 shows the runaway notice, and any other value gains the drawn count.
+            if (category == 2)
             {
-                if (SUIJI == 1)
+                if (itemIndex == 1)
                 {
                     // This is the same -1 test as in the JUESE blocks. A missing GUAIWU key reads
                     // as 0 and is treated as available.
@@ -244,15 +244,15 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        // As an example, GUAIWU1 stored as 0 with SUIJI3 = 3 becomes 3. Save
+                        // As an example, GUAIWU1 stored as 0 with count = 3 becomes 3. Save
                         // follows at once so the count persists.
-                        PlayerPrefs.SetInt("GUAIWU1", (PlayerPrefs.GetInt("GUAIWU1") + SUIJI3));
+                        PlayerPrefs.SetInt("GUAIWU1", PlayerPrefs.GetInt("GUAIWU1") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = G1;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 2)
+                if (itemIndex == 2)
                 {
                     if (PlayerPrefs.GetInt("GUAIWU2") == -1)
                     {
@@ -264,13 +264,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("GUAIWU2", (PlayerPrefs.GetInt("GUAIWU2") + SUIJI3));
+                        PlayerPrefs.SetInt("GUAIWU2", PlayerPrefs.GetInt("GUAIWU2") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = G2;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 3)
+                if (itemIndex == 3)
                 {
                     if (PlayerPrefs.GetInt("GUAIWU3") == -1)
                     {
@@ -282,13 +282,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("GUAIWU3", (PlayerPrefs.GetInt("GUAIWU3") + SUIJI3));
+                        PlayerPrefs.SetInt("GUAIWU3", PlayerPrefs.GetInt("GUAIWU3") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = G3;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 4)
+                if (itemIndex == 4)
                 {
                     if (PlayerPrefs.GetInt("GUAIWU4") == -1)
                     {
@@ -300,13 +300,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("GUAIWU4", (PlayerPrefs.GetInt("GUAIWU4") + SUIJI3));
+                        PlayerPrefs.SetInt("GUAIWU4", PlayerPrefs.GetInt("GUAIWU4") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = G4;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 5)
+                if (itemIndex == 5)
                 {
                     if (PlayerPrefs.GetInt("GUAIWU5") == -1)
                     {
@@ -318,13 +318,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("GUAIWU5", (PlayerPrefs.GetInt("GUAIWU5") + SUIJI3));
+                        PlayerPrefs.SetInt("GUAIWU5", PlayerPrefs.GetInt("GUAIWU5") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = G5;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 6)
+                if (itemIndex == 6)
                 {
                     if (PlayerPrefs.GetInt("GUAIWU6") == -1)
                     {
@@ -336,13 +336,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("GUAIWU6", (PlayerPrefs.GetInt("GUAIWU6") + SUIJI3));
+                        PlayerPrefs.SetInt("GUAIWU6", PlayerPrefs.GetInt("GUAIWU6") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = G6;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 7)
+                if (itemIndex == 7)
                 {
                     if (PlayerPrefs.GetInt("GUAIWU7") == -1)
                     {
@@ -354,13 +354,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("GUAIWU7", (PlayerPrefs.GetInt("GUAIWU7") + SUIJI3));
+                        PlayerPrefs.SetInt("GUAIWU7", PlayerPrefs.GetInt("GUAIWU7") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = G7;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 8)
+                if (itemIndex == 8)
                 {
                     if (PlayerPrefs.GetInt("GUAIWU8") == -1)
                     {
@@ -372,13 +372,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("GUAIWU8", (PlayerPrefs.GetInt("GUAIWU8") + SUIJI3));
+                        PlayerPrefs.SetInt("GUAIWU8", PlayerPrefs.GetInt("GUAIWU8") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = G8;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 9)
+                if (itemIndex == 9)
                 {
                     if (PlayerPrefs.GetInt("GUAIWU9") == -1)
                     {
@@ -390,7 +390,7 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("GUAIWU9", (PlayerPrefs.GetInt("GUAIWU9") + SUIJI3));
+                        PlayerPrefs.SetInt("GUAIWU9", PlayerPrefs.GetInt("GUAIWU9") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = G9;
                         HUODETISHI();
@@ -398,9 +398,9 @@ public partial class UIManager : MonoBehaviour
                 }
             }
             // This third family uses the BEIJING1 to BEIJING9 keys under the same -1 rule.
-            if (SUIJI2 == 3)
+            if (category == 3)
             {
-                if (SUIJI == 1)
+                if (itemIndex == 1)
                 {
                     // The -1 test is repeated per key. A key absent from PlayerPrefs reads as 0
                     // and is rewarded, not skipped.
@@ -414,13 +414,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("BEIJING1", (PlayerPrefs.GetInt("BEIJING1") + SUIJI3));
+                        PlayerPrefs.SetInt("BEIJING1", PlayerPrefs.GetInt("BEIJING1") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = B1;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 2)
+                if (itemIndex == 2)
                 {
                     if (PlayerPrefs.GetInt("BEIJING2") == -1)
                     {
@@ -432,13 +432,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("BEIJING2", (PlayerPrefs.GetInt("BEIJING2") + SUIJI3));
+                        PlayerPrefs.SetInt("BEIJING2", PlayerPrefs.GetInt("BEIJING2") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = B2;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 3)
+                if (itemIndex == 3)
                 {
                     if (PlayerPrefs.GetInt("BEIJING3") == -1)
                     {
@@ -450,13 +450,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("BEIJING3", (PlayerPrefs.GetInt("BEIJING3") + SUIJI3));
+                        PlayerPrefs.SetInt("BEIJING3", PlayerPrefs.GetInt("BEIJING3") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = B3;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 4)
+                if (itemIndex == 4)
                 {
                     if (PlayerPrefs.GetInt("BEIJING4") == -1)
                     {
@@ -468,13 +468,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("BEIJING4", (PlayerPrefs.GetInt("BEIJING4") + SUIJI3));
+                        PlayerPrefs.SetInt("BEIJING4", PlayerPrefs.GetInt("BEIJING4") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = B4;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 5)
+                if (itemIndex == 5)
                 {
                     if (PlayerPrefs.GetInt("BEIJING5") == -1)
                     {
@@ -486,15 +486,15 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        // As an example, with SUIJI2 = 3, SUIJI = 5 and SUIJI3 = 2, a stored
+                        // As an example, with category = 3, itemIndex = 5 and count = 2, a stored
                         // BEIJING5 of 4 becomes 6 and the B5 sprite is shown.
-                        PlayerPrefs.SetInt("BEIJING5", (PlayerPrefs.GetInt("BEIJING5") + SUIJI3));
+                        PlayerPrefs.SetInt("BEIJING5", PlayerPrefs.GetInt("BEIJING5") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = B5;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 6)
+                if (itemIndex == 6)
                 {
                     if (PlayerPrefs.GetInt("BEIJING6") == -1)
                     {
@@ -506,13 +506,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("BEIJING6", (PlayerPrefs.GetInt("BEIJING6") + SUIJI3));
+                        PlayerPrefs.SetInt("BEIJING6", PlayerPrefs.GetInt("BEIJING6") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = B6;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 7)
+                if (itemIndex == 7)
                 {
                     if (PlayerPrefs.GetInt("BEIJING7") == -1)
                     {
@@ -524,13 +524,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("BEIJING7", (PlayerPrefs.GetInt("BEIJING7") + SUIJI3));
+                        PlayerPrefs.SetInt("BEIJING7", PlayerPrefs.GetInt("BEIJING7") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = B7;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 8)
+                if (itemIndex == 8)
                 {
                     if (PlayerPrefs.GetInt("BEIJING8") == -1)
                     {
@@ -542,13 +542,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("BEIJING8", (PlayerPrefs.GetInt("BEIJING8") + SUIJI3));
+                        PlayerPrefs.SetInt("BEIJING8", PlayerPrefs.GetInt("BEIJING8") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = B8;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 9)
+                if (itemIndex == 9)
                 {
                     if (PlayerPrefs.GetInt("BEIJING9") == -1)
                     {
@@ -560,18 +560,18 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("BEIJING9", (PlayerPrefs.GetInt("BEIJING9") + SUIJI3));
+                        PlayerPrefs.SetInt("BEIJING9", PlayerPrefs.GetInt("BEIJING9") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = B9;
                         HUODETISHI();
                     }
                 }
             }
-            // This fourth family uses the BGM1 to BGM9 keys. SUIJI2 is never above 4, so no draw
+            // This fourth family uses the BGM1 to BGM9 keys. category is never above 4, so no draw
             // falls outside these four families.
-            if (SUIJI2 == 4)
+            if (category == 4)
             {
-                if (SUIJI == 1)
+                if (itemIndex == 1)
                 {
                     // The same -1 rule applies here. A missing BGM key reads as 0 and gains the
                     // quantity.
@@ -588,13 +588,13 @@ public partial class UIManager : MonoBehaviour
                         // This follows the same read-add-write as the other families, so a stored
                         // 1 plus a quantity of 3 saves 4. The "数量" text set earlier already shows
                         // the 3.
-                        PlayerPrefs.SetInt("BGM1", (PlayerPrefs.GetInt("BGM1") + SUIJI3));
+                        PlayerPrefs.SetInt("BGM1", PlayerPrefs.GetInt("BGM1") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = M1;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 2)
+                if (itemIndex == 2)
                 {
                     if (PlayerPrefs.GetInt("BGM2") == -1)
                     {
@@ -606,13 +606,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("BGM2", (PlayerPrefs.GetInt("BGM2") + SUIJI3));
+                        PlayerPrefs.SetInt("BGM2", PlayerPrefs.GetInt("BGM2") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = M2;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 3)
+                if (itemIndex == 3)
                 {
                     if (PlayerPrefs.GetInt("BGM3") == -1)
                     {
@@ -624,13 +624,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("BGM3", (PlayerPrefs.GetInt("BGM3") + SUIJI3));
+                        PlayerPrefs.SetInt("BGM3", PlayerPrefs.GetInt("BGM3") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = M3;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 4)
+                if (itemIndex == 4)
                 {
                     if (PlayerPrefs.GetInt("BGM4") == -1)
                     {
@@ -642,13 +642,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("BGM4", (PlayerPrefs.GetInt("BGM4") + SUIJI3));
+                        PlayerPrefs.SetInt("BGM4", PlayerPrefs.GetInt("BGM4") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = M4;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 5)
+                if (itemIndex == 5)
                 {
                     if (PlayerPrefs.GetInt("BGM5") == -1)
                     {
@@ -660,13 +660,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("BGM5", (PlayerPrefs.GetInt("BGM5") + SUIJI3));
+                        PlayerPrefs.SetInt("BGM5", PlayerPrefs.GetInt("BGM5") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = M5;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 6)
+                if (itemIndex == 6)
                 {
                     if (PlayerPrefs.GetInt("BGM6") == -1)
                     {
@@ -678,13 +678,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("BGM6", (PlayerPrefs.GetInt("BGM6") + SUIJI3));
+                        PlayerPrefs.SetInt("BGM6", PlayerPrefs.GetInt("BGM6") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = M6;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 7)
+                if (itemIndex == 7)
                 {
                     if (PlayerPrefs.GetInt("BGM7") == -1)
                     {
@@ -696,13 +696,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("BGM7", (PlayerPrefs.GetInt("BGM7") + SUIJI3));
+                        PlayerPrefs.SetInt("BGM7", PlayerPrefs.GetInt("BGM7") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = M7;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 8)
+                if (itemIndex == 8)
                 {
                     if (PlayerPrefs.GetInt("BGM8") == -1)
                     {
@@ -714,13 +714,13 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("BGM8", (PlayerPrefs.GetInt("BGM8") + SUIJI3));
+                        PlayerPrefs.SetInt("BGM8", PlayerPrefs.GetInt("BGM8") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = M8;
                         HUODETISHI();
                     }
                 }
-                if (SUIJI == 9)
+                if (itemIndex == 9)
                 {
                     if (PlayerPrefs.GetInt("BGM9") == -1)
                     {
@@ -732,7 +732,7 @@ public partial class UIManager : MonoBehaviour
                     else
                     {
                         print("展示抽到的奖品");
-                        PlayerPrefs.SetInt("BGM9", (PlayerPrefs.GetInt("BGM9") + SUIJI3));
+                        PlayerPrefs.SetInt("BGM9", PlayerPrefs.GetInt("BGM9") + count);
                         PlayerPrefs.Save();
                         GameObject.Find("ZHANSHI").GetComponent<Image>().sprite = M9;
                         HUODETISHI();
@@ -741,8 +741,8 @@ public partial class UIManager : MonoBehaviour
             }
             // These print after whichever branch ran. They report the drawn slot and family for
             // every outcome, including the runaway path.
-            print(SUIJI);
-            print(SUIJI2);
+            print(itemIndex);
+            print(category);
         }
     }
     #endregion
