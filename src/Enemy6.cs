@@ -26,8 +26,8 @@ public class Enemy6 : MonoBehaviour
 
     public GameObject Gold;
     private GameObject GOLD;
-    private float a;
-    private float b;
+    private float sideChoice;
+    private float stepChoice;
     private float cTi;
 
     /// <summary>
@@ -88,9 +88,9 @@ public class Enemy6 : MonoBehaviour
         GOLD = Instantiate(Gold, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
         Destroy(GOLD, 0f);
 
-        // a is not read after this; b seeds the first sideways step in Moves.
-        a = Random.Range(0, 100);
-        b = Random.Range(0, 100);
+        // sideChoice is not read after this; stepChoice seeds the first sideways step in Moves.
+        sideChoice = Random.Range(0, 100);
+        stepChoice = Random.Range(0, 100);
         cTi = 0;
     }
 
@@ -148,8 +148,8 @@ public class Enemy6 : MonoBehaviour
     void JINBI()
     {
         // Comparisons are strict, so rolls of exactly 50, 80, 90 or 95 drop nothing.
-        float a = Random.Range(1f, 100f);
-        if (a > 50 && a < 80)
+        float roll = Random.Range(1f, 100f);
+        if (roll > 50 && roll < 80)
         {
             if (JINSHU == 1)
             {
@@ -174,7 +174,7 @@ public class Enemy6 : MonoBehaviour
                 J();
             }
         }
-        if (a > 80 && a < 90)
+        if (roll > 80 && roll < 90)
         {
             if (JINSHU == 1)
             {
@@ -209,7 +209,7 @@ public class Enemy6 : MonoBehaviour
                 J();
             }
         }
-        if (a > 90 && a < 95)
+        if (roll > 90 && roll < 95)
         {
             if (JINSHU == 1)
             {
@@ -265,7 +265,7 @@ public class Enemy6 : MonoBehaviour
 
             }
         }
-        if (a > 95 && a < 100)
+        if (roll > 95 && roll < 100)
         {
             if (JINSHU == 1)
             {
@@ -381,21 +381,21 @@ public class Enemy6 : MonoBehaviour
                 }
                 else
                 {
-                    // Inside the centre band the direction comes from b; b exactly 50 means no
-                    // step this time.
-                    if (b > 50)
+                    // Inside the centre band the direction comes from stepChoice; exactly 50 means
+                    // no step this time.
+                    if (stepChoice > 50)
                     {
                         GetComponent<Transform>().position = new Vector3(transform.position.x - 1, transform.position.y, transform.position.z);
                     }
-                    if (b < 50)
+                    if (stepChoice < 50)
                     {
                         GetComponent<Transform>().position = new Vector3(transform.position.x + 1, transform.position.y, transform.position.z);
                     }
                 }
             }
-            // b is redrawn only after the step, so each step uses the value from the previous
-            // call.
-            b = Random.Range(0f, 100f);
+            // stepChoice is redrawn only after the step, so each step uses the value from the
+            // previous call.
+            stepChoice = Random.Range(0f, 100f);
         }
 
         if (GameObject.Find("UnderManager").GetComponent<UnderManager>().Mode == 2)
@@ -412,17 +412,17 @@ public class Enemy6 : MonoBehaviour
                 }
                 else
                 {
-                    if (b > 50)
+                    if (stepChoice > 50)
                     {
                         GetComponent<Transform>().position = new Vector3(transform.position.x - 1.5f, transform.position.y, transform.position.z);
                     }
-                    if (b < 50)
+                    if (stepChoice < 50)
                     {
                         GetComponent<Transform>().position = new Vector3(transform.position.x + 1.5f, transform.position.y, transform.position.z);
                     }
                 }
             }
-            b = Random.Range(0f, 100f);
+            stepChoice = Random.Range(0f, 100f);
         }
     }
 
