@@ -8,10 +8,10 @@ public class EnemyB3 : MonoBehaviour
 {
 
 
-    private float t;
-    private float tt;
-    bool q = true;
-    bool x = true;
+    private float blinkTime;
+    private float age;
+    bool showsMoren1 = true;
+    bool soundPending = true;
     public AudioSource A;//火炮播放器
     public AudioClip B;//火炮
     public Sprite moren1;
@@ -22,9 +22,9 @@ public class EnemyB3 : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        t = 0;
-        tt = 0;
-        q = true;
+        blinkTime = 0;
+        age = 0;
+        showsMoren1 = true;
     }
 
     // Update is called once per frame
@@ -42,29 +42,29 @@ public class EnemyB3 : MonoBehaviour
     void DAIJI()
     {
 
-        t += Time.deltaTime;
-        tt += Time.deltaTime;
+        blinkTime += Time.deltaTime;
+        age += Time.deltaTime;
         // While charging, the sprite toggles between moren1 and moren2 every half second.
-        if (t > 0.5 && tt < 3)
+        if (blinkTime > 0.5 && age < 3)
         {
-            if (q == true)
+            if (showsMoren1 == true)
             {
                 GetComponent<SpriteRenderer>().sprite = moren2;
-                q = false;
+                showsMoren1 = false;
             }
             else
             {
                 GetComponent<SpriteRenderer>().sprite = moren1;
-                q = true;
+                showsMoren1 = true;
             }
-            t = 0;
+            blinkTime = 0;
         }
-        if (tt > 2.8 && x == true)
+        if (age > 2.8 && soundPending == true)
         {
             A.Play();
-            x = false;
+            soundPending = false;
         }
-        if (tt > 3)
+        if (age > 3)
         {
 
             GameObject.Find("Main Camera").GetComponent<Canera>().HUANGDONG = true;
@@ -72,13 +72,13 @@ public class EnemyB3 : MonoBehaviour
             // Stretches the sprite into a tall beam 80 units high.
             GetComponent<Transform>().localScale = new Vector3(2, 80, 1);
         }
-        if (tt > 3.3)
+        if (age > 3.3)
         {
             GameObject.Find("Main Camera").GetComponent<Canera>().HUANGDONG = false;
             // Color alpha is clamped to 1 when drawn, so 100 still shows fully opaque.
             GetComponent<SpriteRenderer>().color = new Color(GetComponent<SpriteRenderer>().color.r, GetComponent<SpriteRenderer>().color.g, GetComponent<SpriteRenderer>().color.b, 100);
         }
-        if (tt > 3.5)
+        if (age > 3.5)
         {
 
             Destroy(gameObject);
@@ -89,7 +89,7 @@ public class EnemyB3 : MonoBehaviour
     private void OnTriggerEnter2D(Collider2D collision)
     {
         // Only hurts the player before 3.2 seconds and within 9 units above them.
-        if (collision.tag == "Player" && tt < 3.2 && transform.position.y - GameObject.Find("player").GetComponent<Transform>().position.y < 9)
+        if (collision.tag == "Player" && age < 3.2 && transform.position.y - GameObject.Find("player").GetComponent<Transform>().position.y < 9)
         {
 
             GameObject.Find("player").GetComponent<Player>().IsHit = true;
