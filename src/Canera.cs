@@ -25,13 +25,11 @@ public class Canera : MonoBehaviour
         // by one frame.
         GameObject.Find("BEIJINGBU").GetComponent<Transform>().position = new Vector3(this.GetComponent<Transform>().position.x, this.GetComponent<Transform>().position.y, 0f);
         this.transform.position = new Vector3(0, pl.transform.position.y + 4, -10);
-        float Width = -0.2f;
-        float Height = 0.2f;
         if (HUANGDONG)
         {
             // While shaking, x is jittered by up to 0.2 and the vertical offset by up to 0.5
             // around the normal 4.
-            this.transform.position = new Vector3(Random.Range(Width, Height), pl.transform.position.y + Random.Range(3.5f, 4.5f), -10);
+            this.transform.position = new Vector3(Random.Range(-0.2f, 0.2f), pl.transform.position.y + Random.Range(3.5f, 4.5f), -10);
         }
     }
 }

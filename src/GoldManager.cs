@@ -12,8 +12,7 @@ public class GoldManager : MonoBehaviour
     void Start()
     {
         // A random delay of up to 0.2 seconds keeps many coins from playing their sound at once.
-        float a = Random.Range(0f, 0.2f);
-        Invoke("p", a);
+        Invoke("p", Random.Range(0f, 0.2f));
 
         MoveSpeed = 10;
     }
