@@ -53,40 +53,40 @@ public class BgMove : MonoBehaviour
             GetComponent<SpriteRenderer>().color = new Color(255, 255, 255, 0.3f);
             // The integer overload of Random.Range excludes the maximum, so this yields 1 to 9 and
             // every variant can be picked.
-            float Sj = Random.Range(1, 10);
-            if (Sj == 1)
+            float variant = Random.Range(1, 10);
+            if (variant == 1)
             {
                 GetComponent<SpriteRenderer>().sprite = B81;
             }
-            if (Sj == 2)
+            if (variant == 2)
             {
                 GetComponent<SpriteRenderer>().sprite = B82;
             }
-            if (Sj == 3)
+            if (variant == 3)
             {
                 GetComponent<SpriteRenderer>().sprite = B83;
             }
-            if (Sj == 4)
+            if (variant == 4)
             {
                 GetComponent<SpriteRenderer>().sprite = B84;
             }
-            if (Sj == 5)
+            if (variant == 5)
             {
                 GetComponent<SpriteRenderer>().sprite = B85;
             }
-            if (Sj == 6)
+            if (variant == 6)
             {
                 GetComponent<SpriteRenderer>().sprite = B86;
             }
-            if (Sj == 7)
+            if (variant == 7)
             {
                 GetComponent<SpriteRenderer>().sprite = B87;
             }
-            if (Sj == 8)
+            if (variant == 8)
             {
                 GetComponent<SpriteRenderer>().sprite = B88;
             }
-            if (Sj == 9)
+            if (variant == 9)
             {
                 GetComponent<SpriteRenderer>().sprite = B89;
             }

@@ -6,11 +6,11 @@ using UnityEngine.SceneManagement;
 /// </summary>
 public class LOGO : MonoBehaviour
 {
-    private float a;
+    private float alpha;
     // Start is called before the first frame update
     void Start()
     {
-        a = GameObject.Find("LOGO").GetComponent<SpriteRenderer>().color.a;
+        alpha = GameObject.Find("LOGO").GetComponent<SpriteRenderer>().color.a;
     }
 
     // Update is called once per frame
@@ -21,8 +21,8 @@ public class LOGO : MonoBehaviour
         // seconds.
         Invoke("S", 5);
 
-        a = GameObject.Find("LOGO").GetComponent<SpriteRenderer>().color.a;
-        if (a > 0.01)
+        alpha = GameObject.Find("LOGO").GetComponent<SpriteRenderer>().color.a;
+        if (alpha > 0.01)
         {
             Invoke("L", 2);
         }
@@ -36,11 +36,11 @@ public class LOGO : MonoBehaviour
 
     void L()
     {
-        if (a != 0)
+        if (alpha != 0)
         {
             // Each call keeps a fraction of the alpha, so the fade slows toward zero without ever
             // hitting it.
-            GameObject.Find("LOGO").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, Mathf.Lerp(a, 0, 3 * Time.deltaTime));
+            GameObject.Find("LOGO").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, Mathf.Lerp(alpha, 0, 3 * Time.deltaTime));
         }
     }
 }

@@ -12,8 +12,8 @@ public class Player : MonoBehaviour
 	private float ProTime;
 	private float TimeMove;
 	/// <summary>
-	/// Current lane index, from 1 on the left. Start sets 3 (X 0.5 of the four-lane layout), and S
-	/// sets 2 for mode 2 (X 0).
+	/// Current lane index, from 1 on the left. Start sets 3 (X 0.5 of the four-lane layout), and
+	/// SetUpRun sets 2 for mode 2 (X 0).
 	/// </summary>
 	private float UnderNumber;
 	public bool LeftMove;
@@ -38,7 +38,7 @@ public class Player : MonoBehaviour
 	float FrameCount = 0f;
 	float FrameTime = 0f;
 	public float Fenshu;
-	private string Sn;
+	private string DifficultyText;
 	void Start()
 	{
 		IsDie = false;
@@ -68,27 +68,27 @@ public class Player : MonoBehaviour
 
 	void Update()
 	{
-		// Exact heights 100, 300, 700 and 1000 match none of these ranges, so Sn keeps the
-		// previous frame's label there.
+		// Exact heights 100, 300, 700 and 1000 match none of these ranges, so DifficultyText keeps
+		// the previous frame's label there.
 		if (transform.position.y < 100)
 		{
-			Sn = "难度：1";
+			DifficultyText = "难度：1";
 		}
 		if (transform.position.y > 100 && transform.position.y < 300)
 		{
-			Sn = "难度：2";
+			DifficultyText = "难度：2";
 		}
 		if (transform.position.y > 300 && transform.position.y < 700)
 		{
-			Sn = "难度：3";
+			DifficultyText = "难度：3";
 		}
 		if (transform.position.y > 700 && transform.position.y < 1000)
 		{
-			Sn = "难度：4";
+			DifficultyText = "难度：4";
 		}
 		if (transform.position.y > 1000)
 		{
-			Sn = "难度：Max";
+			DifficultyText = "难度：Max";
 		}
 
 
@@ -105,7 +105,7 @@ public class Player : MonoBehaviour
 			{
 				GText = GoldNumber.ToString("f0");
 
-				GameObject.Find("GoldNumberText").GetComponent<Text>().text = GText + "\r\n" + Sn;
+				GameObject.Find("GoldNumberText").GetComponent<Text>().text = GText + "\r\n" + DifficultyText;
 
 				// Eases the shown gold toward _GoldNumber by a deltaTime fraction of the gap each
 				// frame. The snap below ends the approach once the gap is 0.1 or less, so the lerp
@@ -120,7 +120,7 @@ public class Player : MonoBehaviour
 
 			// This write runs every frame after the one above and replaces it, so the label always
 			// shows GText padded, with a blank line before the level.
-			GameObject.Find("GoldNumberText").GetComponent<Text>().text = "      " + GText + "\r\n" + "\r\n" + Sn;
+			GameObject.Find("GoldNumberText").GetComponent<Text>().text = "      " + GText + "\r\n" + "\r\n" + DifficultyText;
 
 			// Nothing clears IsDie in this class, and GameStrat is only turned off at the end of
 			// Update. So this block runs once per death, banking the gold and showing the end
@@ -376,7 +376,7 @@ public class Player : MonoBehaviour
 	{
 		GameObject.Find("Canvas").GetComponent<UIManager>().KOUJIANWAIGUAN();
 		print("游戏开始按钮");
-		// Mode must be read before S runs, because S chooses the lane layout from it.
+		// Mode must be read before SetUpRun, which chooses the lane layout from it.
 		Mode = PlayerPrefs.GetFloat("MOSHI");
 		GameObject.Find("UnderManager").GetComponent<UnderManager>().Mode = PlayerPrefs.GetFloat("MOSHI");
 		GameObject.Find("Canvas").GetComponent<UIManager>().Mode = PlayerPrefs.GetFloat("MOSHI");
@@ -384,7 +384,7 @@ public class Player : MonoBehaviour
 		GameStrat = true;
 		GameObject.Find("Start").GetComponent<Image>().enabled = false;
 		GameObject.Find("FANHUIZHUYE").GetComponent<Image>().enabled = false;
-		S();
+		SetUpRun();
 	}
 	private void OnTriggerEnter2D(Collider2D collision)
 	{
@@ -398,7 +398,7 @@ public class Player : MonoBehaviour
 			}
 		}
 	}
-	void S()
+	void SetUpRun()
 	{
 		print("s");
 		GameObject.Find("Mode").GetComponent<ModeManager>().Mode = PlayerPrefs.GetFloat("MOSHI");
