@@ -142,8 +142,8 @@ public class Enemy6 : MonoBehaviour
 
     /// <summary>
     /// Rolls 1 to 100 and drops coins by band: 50 to 80 gives JINSHU coins, 80 to 90 twice that, 90
-    /// to 95 four times, 95 to 100 six times; below 50 nothing. For JINSHU 3 in the top band that
-    /// is 18 coins.
+    /// to 95 four times, 95 to 100 six times, except JINSHU 3 there, which gives 16; below 50
+    /// nothing.
     /// </summary>
     void JINBI()
     {
