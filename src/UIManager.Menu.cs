@@ -87,7 +87,7 @@ public partial class UIManager : MonoBehaviour {
             GameObject.Find("Canvas").GetComponent<CanvasGroup>().blocksRaycasts = true;
         }
         GameObject.Find("JINBI").GetComponent<Text>().text= "当前金币：" + GoldT;
-        GameObject.Find("SHUXING").GetComponent<Text>().text = "可配置属性：" + SText;
+        GameObject.Find("SHUXING").GetComponent<Text>().text = "可配置属性：" + UpgradePoints;
         // The enabled state of the WUQINEI image is the single switch for this panel. Its buttons
         // and texts follow it every frame, so open or close the panel only through WUQION and
         // WUQIOFF.
@@ -260,8 +260,8 @@ public partial class UIManager : MonoBehaviour {
     }
 
     /// <summary>
-    /// Each level costs 100 coins and gives one attribute point in SText. The level stops at 150.
-    /// For example, 250 coins at LV.149 becomes 150 coins at LV.150, and the label shows LV.MAX.
+    /// Each level costs 100 coins and gives one attribute point in UpgradePoints. The level stops at
+    /// 150. For example, 250 coins at LV.149 becomes 150 coins at LV.150, and the label shows LV.MAX.
     /// </summary>
     public void SHENGJI()
     {
@@ -269,23 +269,23 @@ public partial class UIManager : MonoBehaviour {
         {
             // Below 149 the label shows the number. The step from 149 to 150 is split out so the
             // label reads MAX instead.
-            if (LText < 149)
+            if (UpgradeLevel < 149)
             {
-                LText++;
+                UpgradeLevel++;
                 GoldT -= 100;
-                SText++;
-                GameObject.Find("DENGJI").GetComponent<Text>().text = "当前等级：LV." + LText;
+                UpgradePoints++;
+                GameObject.Find("DENGJI").GetComponent<Text>().text = "当前等级：LV." + UpgradeLevel;
             }
-            else if (LText == 149)
+            else if (UpgradeLevel == 149)
             {
-                LText++;
+                UpgradeLevel++;
                 GoldT -= 100;
-                SText++;
+                UpgradePoints++;
                 GameObject.Find("DENGJI").GetComponent<Text>().text = "当前等级：LV.MAX" ;
             }
             // At 150 both branches above are skipped, so no coins are taken. The only result is
             // the log message.
-            if (LText == 150)
+            if (UpgradeLevel == 150)
             {
                 print("已满级");
             }
@@ -298,7 +298,7 @@ public partial class UIManager : MonoBehaviour {
     }
     public void CHONGZHI()
     {
-        SText += TIS1 + TIS2;
+        UpgradePoints += TIS1 + TIS2;
         TIS1 = 0;
         TIS2 = 0;
         GameObject.Find("GONGJI").GetComponent<Text>().text = "攻击：50" + "+(" + TIS1 + "%提升)";
@@ -308,10 +308,10 @@ public partial class UIManager : MonoBehaviour {
     {
         // Each press turns one point into 1% of attack bonus, capped at 100. At the cap, points
         // are kept rather than spent.
-        if(SText>0&&TIS1!=100)
+        if(UpgradePoints>0&&TIS1!=100)
         {
             TIS1++;
-            SText--;
+            UpgradePoints--;
             GameObject.Find("GONGJI").GetComponent<Text>().text = "攻击：50" + "+(" + TIS1 + "%提升)";
         }
         // This also runs when the cap was reached on an earlier press, so the full marker is
@@ -325,10 +325,10 @@ public partial class UIManager : MonoBehaviour {
     public void TISHENG2()
     {
         // Attack speed follows the same one-point-per-1% rule, with a higher cap of 200.
-        if (SText > 0 && TIS2 != 200)
+        if (UpgradePoints > 0 && TIS2 != 200)
         {
             TIS2++;
-            SText--;
+            UpgradePoints--;
             GameObject.Find("GONGSU").GetComponent<Text>().text = "攻速：3秒/次+(" + TIS2 + "%提升)" ;
         }
         if (TIS2 == 200)

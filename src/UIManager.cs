@@ -22,10 +22,10 @@ public partial class UIManager : MonoBehaviour
 
 	public float GoldT;//金币
 
-	private float LText;//用于设置降低状态框的透明度
-	private float SText;//用于设置降低状态框的透明度
-	private float TIS1;//用于控制提示的抖动
-	private float TIS2;//用于控制提示的抖动
+	private float UpgradeLevel;//升级面板的等级
+	private float UpgradePoints;//可配置属性点
+	private float TIS1;//攻击提升的点数
+	private float TIS2;//攻速提升的点数
 	private float LIBAOTIME;
 	public float JUESEWAIGUANID;
 	public float DIRENWAIGUANID;//控制敌人的皮肤
@@ -595,8 +595,8 @@ public partial class UIManager : MonoBehaviour
 		BGMWAIGUANID =1.0f;
 		LIBAOTIME=0.0f;
 
-		LText=1.0f;
-		SText=1.0f;
+		UpgradeLevel=1.0f;
+		UpgradePoints=1.0f;
 		TIS1=0;
 		TIS2=0;
 
